@@ -436,7 +436,7 @@ public class LevelManagement : MonoBehaviour {
 			_achievment.SaveAchievmentCoins(500);
 			break;
 		case 534 : 
-			_achievment.SaveAchievmentCoins(100);
+			_achievment.SaveAchievmentCoins(500);
 			break;
 		case 535 : 
 			_achievment.SaveAchievmentCoins(500);
@@ -454,7 +454,7 @@ public class LevelManagement : MonoBehaviour {
 			_achievment.SaveAchievmentCoins(500);
 			break;
 		case 540 : 
-			_achievment.SaveAchievmentCoins(100);
+			_achievment.SaveAchievmentCoins(500);
 			break;
 		case 541 :
 			_achievment.SaveAchievmentCoins(500);
