@@ -17,14 +17,6 @@ public class PowerUp1 : MonoBehaviour {
 	}
 	// Use this for initialization
 	void Start () {
-			// Repeats the Awake check, but the flag is already set by then, so this always takes
-			// the else branch.
-			if(PlayerPrefs.GetInt("FirstLoad") == 0) {
-				_noOfPowerUp1 = PlayerPrefs.GetInt("PowerUp1") + 1;
-					PlayerPrefs.SetInt("FirstLoad", 1);
-				} else {
-				_noOfPowerUp1 = PlayerPrefs.GetInt("PowerUp1");
-				}
 	}
 	
 	void OnApplicationPause () {

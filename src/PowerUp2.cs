@@ -63,18 +63,6 @@ public class PowerUp2 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		// Repeats the Awake check; since Awake already set FirstLoad to 1, this normally takes the
-		// else branch and reloads the saved count.
-		if(PlayerPrefs.GetInt("FirstLoad")==0)
-		{
-			_noOfPowerUp2 = PlayerPrefs.GetInt("PowerUp2")+1;
-			PlayerPrefs.SetInt("FirstLoad",1);
-		}
-		else
-		{
-			_noOfPowerUp2 = PlayerPrefs.GetInt("PowerUp2");
-		}
-		
 		// Starting heights are kept so the gates can return to them when the power-up ends.
 		_yPositionOfLeft1 = _left1.position.y;
 		_ypositionOfleft2 = _left2.position.y;

@@ -353,10 +353,11 @@ public class SlotRotateScript : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Calls RotateSlot, which sets _probabilityBased. The line above still uses the old value, so
-	/// the spread of the current spin comes from the previous one.
+	/// Calls RotateSlot first, which sets _probabilityBased, so the spread of this spin comes from
+	/// the current upgrade level.
 	/// </summary>
 	public void init(){
+		RotateSlot();
 		// Keeps valueRandom + _probabilityBased at 10 or less, so symbols stay in 0 to 9. Example:
 		// with spread 3, start is 0 to 6.
 		valueRandom = Random.Range(0,(10 - _probabilityBased));
@@ -364,9 +365,6 @@ public class SlotRotateScript : MonoBehaviour {
 		
 		_slotRotate = Rotate.FIRST;
 		time = Time.time;
-		
-		
-		RotateSlot();
 	}
 
 
