@@ -75,9 +75,9 @@ namespace UnityEngine
 			if (source is Transform) return;
 			for (System.Type t = source.GetType(); t != typeof(Component); t = t.BaseType)
 			{
+				bool engineField = t.Assembly == typeof(Object).Assembly;
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					bool engineField = t.Assembly == typeof(Object).Assembly;
 					if (!f.IsPublic && !engineField) continue;
 					if (engineField && (f.Name == "awoken" || f.Name == "started")) continue;
 					f.SetValue(copy, CopyValue(f.GetValue(source), map));
@@ -127,8 +127,6 @@ namespace UnityEngine
 		internal bool keepOnLoad;
 
 		public string tag = "Untagged";
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name) : this(name, true) { }
 

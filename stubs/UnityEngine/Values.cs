@@ -101,7 +101,7 @@ namespace UnityEngine
 		public Collider collider;
 	}
 
-	public enum KeyCode { None, Escape }
+	public enum KeyCode { Escape }
 
 	public enum RuntimePlatform { LinuxPlayer, WindowsEditor, Android }
 }
