@@ -25,9 +25,7 @@ public static class Launch
 
 	public static int Children(Transform parent)
 	{
-		int n = 0;
-		foreach (Transform child in parent) n++;
-		return n;
+		return Children(parent, string.Empty);
 	}
 
 	public static int Children(Transform parent, string nameEnd)
