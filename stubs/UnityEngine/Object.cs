@@ -27,13 +27,13 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original)
 		{
-			GameObject source = original is Component ? ((Component)original).gameObject : (GameObject)original;
-			return Instantiate(original, source.transform.position, source.transform.rotation);
+			Transform source = GameObjectOf(original).transform;
+			return Instantiate(original, source.position, source.rotation);
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject source = original is Component ? ((Component)original).gameObject : (GameObject)original;
+			GameObject source = GameObjectOf(original);
 			var map = new Dictionary<Object, Object>();
 			GameObject copy = CloneHierarchy(source, null, map);
 			copy.name = source.name + "(Clone)";
@@ -114,8 +114,12 @@ namespace UnityEngine
 
 		public static void DontDestroyOnLoad(Object target)
 		{
-			GameObject go = target is Component ? ((Component)target).gameObject : (GameObject)target;
-			go.keepOnLoad = true;
+			GameObjectOf(target).keepOnLoad = true;
+		}
+
+		static GameObject GameObjectOf(Object o)
+		{
+			return o is Component ? ((Component)o).gameObject : (GameObject)o;
 		}
 	}
 
