@@ -84,7 +84,7 @@ public class PlayScene
 		for (int i = 0; i < 5; i++)
 		{
 			scene._stars._noOfStar[i] = Make("Star" + i, Vector3.zero, Vector3.one, stars);
-			scene._stars._noOfStar[i].AddComponent<GUITexture>();
+			scene._stars._noOfStar[i].AddComponent<GUITexture>().enabled = i == 0;
 		}
 
 		GameObject levelControls = Make("LevelControls");

@@ -168,7 +168,7 @@ public class Achievment : MonoBehaviour {
 			case 2:
 				ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.Send_Achievement,"18");
 				break;
-			case 30:
+			case 40:
 				ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.Send_Achievement,"20");
 				break;
 				

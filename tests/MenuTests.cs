@@ -180,7 +180,14 @@ public class MenuTests
 		{
 			OptionPage(level, level == 1 ? 4 : 1);
 			Host.Hold(KeyCode.Escape);
-			Host.Run(level == 1 ? 0.1f : 2.1f);
+			if (level != 1)
+			{
+				Host.Run(1.9f);
+				Assert.Equal(1, GameObject.Find("Game Handler").GetComponent<GameHandler>()._gameState);
+				Assert.NotNull(GameObject.Find("Option PageLevel(Clone)"));
+				Assert.Equal(0, Host.Count("Pause Image(Clone)"));
+			}
+			Host.Run(level == 1 ? 0.1f : 0.2f);
 			Assert.Equal(2, GameObject.Find("Game Handler").GetComponent<GameHandler>()._gameState);
 			Assert.Null(GameObject.Find("Option PageLevel(Clone)"));
 			Assert.Equal(1, Host.Count("Pause Image(Clone)"));
@@ -220,21 +227,26 @@ public class MenuTests
 		Assert.Equal("40", first._coinlimit.text);
 		Assert.Equal(string.Empty, first._offlineTimeForCoinGeneration.text);
 
-		TapItem(1);
-		Host.Run(0.1f);
+		foreach (int zone in new[] { 2, 3, 1 })
+		{
+			TapItem(zone - 1);
+			Host.Run(0.1f);
+			for (int page = 1; page <= 3; page++)
+				Assert.Equal(page == zone ? 1 : 0, Host.Count("stats " + page + "(Clone)"));
+			StatsZoneGUIManager shown = GameObject.Find("stats " + zone + "(Clone)").GetComponent<StatsZoneGUIManager>();
+			Assert.Equal(zone == 1 ? "3" : "42", shown._currentLevel.text);
+			Assert.Equal(zone == 1 ? string.Empty : "42", shown._offlineTimeForCoinGeneration.text);
+		}
 		Assert.True(first == null);
-		StatsZoneGUIManager second = GameObject.Find("stats 2(Clone)").GetComponent<StatsZoneGUIManager>();
-		Assert.Same(manager, second._screenManager);
-		Assert.Equal("42", second._currentLevel.text);
-		Assert.Equal("42", second._offlineTimeForCoinGeneration.text);
 
 		TapItem(3);
 		Host.Step();
-		Assert.True(second == null && manager == null);
+		Assert.Null(GameObject.Find("stats 1(Clone)"));
+		Assert.True(manager == null);
 		Assert.Null(GameObject.Find("BgForStatsPage(Clone)"));
 		Assert.NotNull(GameObject.Find("Main Page(Clone)"));
 		Assert.Equal(GuiRotate.CanRotate.ON, GameObject.Find("Circle").GetComponent<GuiRotate>()._loadLevelImage);
-		Assert.Equal(2, Host.Count("Click(Clone)"));
+		Assert.Equal(4, Host.Count("Click(Clone)"));
 	}
 
 	static LokedUnlokedTheme Themes(int levelCount, int level)
@@ -294,14 +306,15 @@ public class MenuTests
 	public void TheResetButtonClearsTheProgressAndLevelsStartAgainFromTheInspector()
 	{
 		Launch.Fresh();
-		PlayerPrefs.SetInt("first", 1);
-		PlayerPrefs.SetInt("levelCount", 5);
-		PlayerPrefs.SetInt("targetCoinsInThisLevel", 600);
+		string[] keys = { "levelCount", "totalRestCoin", "thatTimecoinInserted", "targetCoinsInThisLevel", "coinsInthisLevel", "first" };
+		foreach (string key in keys) PlayerPrefs.SetInt(key, 5);
+		PlayerPrefs.SetFloat("totalcoinsInsertedInThisLevel", 5f);
 		Launch.Make("Reset", 0, 0, 0).AddComponent<Reset>();
 		Host.Tap(30, 100);
 		Assert.Equal(5, PlayerPrefs.GetInt("levelCount"));
 		Host.Tap(30, 16);
-		Assert.Equal(0, PlayerPrefs.GetInt("levelCount") + PlayerPrefs.GetInt("targetCoinsInThisLevel") + PlayerPrefs.GetInt("first"));
+		foreach (string key in keys) Assert.Equal(0, PlayerPrefs.GetInt(key));
+		Assert.Equal(0f, PlayerPrefs.GetFloat("totalcoinsInsertedInThisLevel"));
 		Host.Relaunch();
 		LevelManagement level = LevelControls();
 		Assert.Equal(1, level._levelCount);
@@ -353,6 +366,7 @@ public class MenuTests
 		GameObject tutorial = Launch.Make("Tutorial", 0, 0, 0);
 		tutorial.AddComponent<Tutorials>();
 		PlayScene.Make("Tab Image", new Vector3(3, 0, 0), Vector3.one, null).AddComponent<BoxCollider>();
+		PlayScene.Make("Other", new Vector3(0, 0, 0), Vector3.one, null).AddComponent<BoxCollider>();
 		Host.PointAt(240, 160);
 		Host.Run(0.1f);
 		Assert.False(tutorial == null);
@@ -373,17 +387,20 @@ public class MenuTests
 	[Fact]
 	public void TheFrameRateScriptSetsQualityByPlatformAndShowsTheMeasuredRate()
 	{
+		NewBehaviourScript rate = null;
 		foreach (RuntimePlatform platform in new[] { RuntimePlatform.WindowsEditor, RuntimePlatform.Android, RuntimePlatform.LinuxPlayer })
 		{
 			Launch.Fresh();
 			QualitySettings.SetQualityLevel(5);
 			Host.SetPlatform(platform);
-			NewBehaviourScript rate = Launch.Make("Fps", 0, 0, 0).AddComponent<NewBehaviourScript>();
-			Host.Run(1f);
+			rate = Launch.Make("Fps", 0, 0, 0).AddComponent<NewBehaviourScript>();
+			Host.Step();
 			Assert.Equal(platform == RuntimePlatform.WindowsEditor ? 3 : platform == RuntimePlatform.Android ? 2 : 5, QualitySettings.GetQualityLevel());
-			Assert.Equal(60, Application.targetFrameRate);
-			Assert.InRange(rate.fps, 59f, 63f);
-			Assert.Equal(Mathf.FloorToInt(rate.fps).ToString(), Host.Drawing[0].text);
 		}
+		Assert.Equal(60, Application.targetFrameRate);
+		rate._UpdateInterval = 0.31f;
+		Host.Run(0.35f);
+		Assert.Equal(20 * 60 / 19f, rate.fps, 3);
+		Assert.Equal("63", Host.Drawing[0].text);
 	}
 }

@@ -65,20 +65,26 @@ public class PlayJobsTests
 		}
 	}
 
+	static void OnlyTheCurrentStarShows(StarShowOnGUI stars, float seconds)
+	{
+		for (float t = 0; t < seconds; t += Host.frameTime)
+		{
+			int shown = stars.totalActiveCoins;
+			Host.Step();
+			for (int i = 0; i < 5; i++)
+				Assert.Equal(i == shown, stars._noOfStar[i].guiTexture.enabled);
+		}
+	}
+
 	[Fact]
 	public void StarsComeOnePerIntervalUpToTheirNumberAndOnlyTheCurrentOneShows()
 	{
 		Launch.Fresh();
 		StarShowOnGUI stars = PlayScene.Build()._stars;
-		Host.Run(2.5f);
+		OnlyTheCurrentStarShows(stars, 2.5f);
 		Assert.Equal(2, stars.totalActiveCoins);
-		Assert.True(stars._noOfStar[2].guiTexture.enabled);
-		Assert.False(stars._noOfStar[1].guiTexture.enabled);
-		Assert.False(stars._noOfStar[3].guiTexture.enabled);
-		Host.Run(5f);
+		OnlyTheCurrentStarShows(stars, 5f);
 		Assert.Equal(4, stars.totalActiveCoins);
-		Assert.True(stars._noOfStar[4].guiTexture.enabled);
-		Assert.False(stars._noOfStar[3].guiTexture.enabled);
 	}
 
 	[Fact]
@@ -102,13 +108,15 @@ public class PlayJobsTests
 	public void TheLevelBarFillsFromItsLeftEdgeAndReadsInsertedOverTarget()
 	{
 		PlayScene scene = Launch.PlayScene();
-		scene._levelManagement._totalcoinsInsertedInThisLevel = 50;
-		scene._levelManagement._thatTimecoinInserted = 50;
+		LevelManagement level = scene._levelManagement;
+		level._thatTimecoinInserted = level._targetCoinsInThisLevel + 5;
+		Host.Step();
+		level._totalcoinsInsertedInThisLevel = 61;
 		Host.Step();
 		Transform bar = scene._levelBar._levelUpBar;
-		Assert.Equal(2f, bar.localScale.x, 3);
-		Assert.Equal(-1f, bar.position.x, 3);
-		Assert.Equal("50/100", scene._levelBar._levelScoreCoins.text);
+		Assert.Equal(4f * (61 + 5) / 110, bar.localScale.x, 3);
+		Assert.Equal(-0.8f, bar.position.x, 3);
+		Assert.Equal("105/210", scene._levelBar._levelScoreCoins.text);
 	}
 
 	[Fact]
@@ -126,7 +134,9 @@ public class PlayJobsTests
 		Host.Run(0.1f);
 		level._thatTimecoinInserted = 534;
 		Host.Run(0.1f);
-		foreach (string id in new[] { "1", "2", "4", "13", "18", "9" })
+		level._levelCount = 40;
+		Host.Run(0.1f);
+		foreach (string id in new[] { "1", "2", "4", "13", "18", "9", "20" })
 			Assert.Equal(1, Launch.Requests(eEXTERNAL_REQ_TYPE.Send_Achievement, id));
 		Assert.Equal(0, Launch.Requests(eEXTERNAL_REQ_TYPE.Send_Achievement, "3"));
 	}

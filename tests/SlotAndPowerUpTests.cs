@@ -132,23 +132,23 @@ public class SlotAndPowerUpTests
 	{
 		Launch.Fresh();
 		Host.SetScreen(320, 480);
+		float[] speeds = { 5f, 3f, 2f };
 		var reels = new RandomRotateDozer[3];
 		for (int i = 0; i < 3; i++)
 		{
 			reels[i] = Launch.Make("test" + (i + 1), 0, 0, 0).AddComponent<RandomRotateDozer>();
 			reels[i]._dozerCount = (RandomRotateDozer.extraDozer)i;
+			reels[i]._speed = speeds[i];
 		}
 		Host.Run(0.5f);
 		Assert.All(reels, r => Assert.Equal(-1f, r.transform.position.y));
 		Host.Tap(30, 480 - 300);
 		Host.Run(1f);
-		Assert.All(reels, r => Assert.True(r.transform.position.y < -3f));
+		for (int i = 0; i < 3; i++)
+			Assert.Equal(-1f - speeds[i], reels[i].transform.position.y, 1);
 		Host.Run(1.5f);
-		Assert.All(reels, r => Assert.Equal(-((1f + r._startPosition.y + r.count) % 10f), r.transform.position.y));
-		Assert.True(reels[0].count > 0);
-		Assert.Equal(reels[0].count, reels[0]._firstValue);
-		Assert.Equal(reels[1].count, reels[1]._secondValue);
-		Assert.Equal(reels[2].count, reels[2]._thirdvalue);
+		Assert.Equal(new[] { -1f, -5f, -3f }, System.Array.ConvertAll(reels, r => r.transform.position.y));
+		Assert.Equal(new[] { 10, 5, 3 }, new[] { reels[0]._firstValue, reels[1]._secondValue, reels[2]._thirdvalue });
 	}
 
 	static PowerUp2 Gates()
