@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Coins, levels, gc coins and themes all store their flag under the plain number. A threshold used
-/// by two methods, such as 500, therefore shares one PlayerPrefs key.
+/// Coins store their flag under the plain number; levels, gc coins and themes prefix it with their
+/// kind, so a threshold used by two methods, such as 500, keeps one flag for each.
 /// </summary>
 public class Achievment : MonoBehaviour {
 	
@@ -92,10 +92,10 @@ public class Achievment : MonoBehaviour {
 		string ID = "" + level; //Get Achievements Name AS String	
 		
 		// A missing key reads as 0, so a milestone counts as unreported until it is set here.
-		if (PlayerPrefs.GetInt(ID) == 0 && _levelManage._levelCount >= level) 
+		if (PlayerPrefs.GetInt("level" + ID) == 0 && _levelManage._levelCount >= level) 
 		{
 			print ("Complited"+ID+" Coins Achievement");
-			PlayerPrefs.SetInt(ID, 1);						
+			PlayerPrefs.SetInt("level" + ID, 1);						
 			
 			switch (level) 
 			{
@@ -129,10 +129,10 @@ public class Achievment : MonoBehaviour {
 	{
 		string ID = "" + gcCoins; //Get Achievements Name AS String	
 		
-		if (PlayerPrefs.GetInt(ID) == 0 && _totalCoinsScript._totalGcCoinInserted >= gcCoins) 
+		if (PlayerPrefs.GetInt("gc" + ID) == 0 && _totalCoinsScript._totalGcCoinInserted >= gcCoins) 
 		{
 			print ("Complited"+ID+" Gc Coins Achievement");
-			PlayerPrefs.SetInt(ID, 1);						
+			PlayerPrefs.SetInt("gc" + ID, 1);						
 			
 			switch (gcCoins) 
 			{
@@ -156,7 +156,7 @@ public class Achievment : MonoBehaviour {
 		
 	public void saveAcheimentTheme(int themeNo)
 	{
-		string ID = "" + themeNo; //Get Achievements Name AS String	
+		string ID = "theme" + themeNo; //Get Achievements Name AS String	
 		
 		// There is no threshold check here, so any call marks the theme as done.
 		if (PlayerPrefs.GetInt(ID) == 0) 

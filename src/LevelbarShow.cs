@@ -32,7 +32,7 @@ public class LevelbarShow : MonoBehaviour
 		// or NaN.
 		_levelfactor = (_levelManage._totalcoinsInsertedInThisLevel+ _levelManage._differenceValue) /_levelManage._coinsInthisLevel;
 		_scalefactor = xScaleBeforeGame * _levelfactor;
-		_levelUpBar.localScale = new Vector3(_scalefactor,_levelUpBar.localScale.y,0);
+		_levelUpBar.localScale = new Vector3(_scalefactor,_levelUpBar.localScale.y,_levelUpBar.localScale.z);
 		// Shifts the centre by half the lost width so the left edge stays fixed; at fraction 0.5
 		// and start scale 4 the centre moves left by 1.
 		_levelUpBar.position = new Vector3(xPosition - (xScaleBeforeGame/ 2) + _scalefactor/2 ,_levelUpBar.position.y, _levelUpBar.position.z);

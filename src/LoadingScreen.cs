@@ -36,7 +36,7 @@ public class LoadingScreen : MonoBehaviour {
 	{
 		// The layout is set for a 426x320 reference screen and scaled to the real size. Width and
 		// height stay 0 until the first Update runs.
-		GUI.DrawTexture (new Rect (loadingBarStartPosX * width / (426), loadingBarStartPosY * height /320, 2 * loadingBarWidth * width / (426), loadingBarHeight * height /320), loadingBarBG);
+		GUI.DrawTexture (new Rect (loadingBarStartPosX * width / (426), loadingBarStartPosY * height /320, loadingBarWidth * width / (426), loadingBarHeight * height /320), loadingBarBG);
 		// The fill grows with time/loadTime. At half of loadTime it covers half of
 		// loadingBarWidth.
 		GUI.DrawTexture (new Rect (loadingBarStartPosX * width / 426, loadingBarStartPosY * height /320, time / loadTime * loadingBarWidth * width /426, loadingBarHeight * height /320), loadingBar);

@@ -47,12 +47,12 @@ public class PowerUp2 : MonoBehaviour {
 	
 	void Awake()
 	{
-		// FirstLoad at 0 marks the first run; it grants one extra power-up over the saved count
+		// FirstLoadPowerUp2 at 0 marks the first run; it grants one extra power-up over the saved count
 		// and sets the flag so the bonus is given once.
-		if(PlayerPrefs.GetInt("FirstLoad")==0)
+		if(PlayerPrefs.GetInt("FirstLoadPowerUp2")==0)
 		{
 			_noOfPowerUp2 = PlayerPrefs.GetInt("PowerUp2")+1;
-			PlayerPrefs.SetInt("FirstLoad",1);
+			PlayerPrefs.SetInt("FirstLoadPowerUp2",1);
 		}
 		else
 		{

@@ -97,7 +97,7 @@ public enum extraDozer
 		
 		// Every reel draws this button; a click restarts all three reels from this reel's current
 		// height with count cleared.
-		if(GUI.Button(new Rect(0f,8*Screen.width/10,2*Screen.width/10,1.5f*Screen.height/10f),"Spin"))
+		if(GUI.Button(new Rect(0f,8*Screen.height/10,2*Screen.width/10,1.5f*Screen.height/10f),"Spin"))
 		{
 				_scriptForFirst.time = Time.time;
 				_scriptForsecond.time = Time.time;

@@ -37,7 +37,7 @@ public class RotateSlots : MonoBehaviour {
 		{
 			_transform.Translate(0.0f,-_speed,0.0f);
 		}
-		else if(m_run)
+		else if(m_run && (this.gameObject.name == "Row1" || !GameObject.Find("Row1").GetComponent<RotateSlots>().m_run))
 		{
 			
 			// _luckyNo narrows the spread of outcomes. Case n draws a base from [0, 9-n) and each
@@ -49,9 +49,8 @@ public class RotateSlots : MonoBehaviour {
 			{
 			case 0:
 				int lucky = Random.Range(0,9);
-				// Only Row1 writes the values. Row2 and Row3 copy their own m_value into _value in
-				// the same frame, so if they run before Row1 they copy the previous spin's value
-				// rather than the new one.
+				// Only Row1 writes the values. Row2 and Row3 stop only once Row1 has, so they copy
+				// this spin's value into _value.
 				if(this.gameObject.name == "Row1")
 				{
 					GameObject.Find("Row1").GetComponent<RotateSlots>().m_value = Random.Range(lucky,lucky+1);

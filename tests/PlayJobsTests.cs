@@ -127,16 +127,18 @@ public class PlayJobsTests
 		LevelManagement level = scene._levelManagement;
 		level._thatTimecoinInserted = 5;
 		Host.Run(0.1f);
+		level._levelCount = 2;
+		Host.Run(0.1f);
 		level._thatTimecoinInserted = 25;
 		level._levelCount = 10;
-		level._totalGcCoins = 30;
-		scene._totalCoins._totalGcCoinInserted = 30;
+		level._totalGcCoins = 2;
+		scene._totalCoins._totalGcCoinInserted = 2;
 		Host.Run(0.1f);
 		level._thatTimecoinInserted = 534;
 		Host.Run(0.1f);
 		level._levelCount = 40;
 		Host.Run(0.1f);
-		foreach (string id in new[] { "1", "2", "4", "13", "18", "9", "20" })
+		foreach (string id in new[] { "1", "2", "4", "12", "13", "18", "8", "20" })
 			Assert.Equal(1, Launch.Requests(eEXTERNAL_REQ_TYPE.Send_Achievement, id));
 		Assert.Equal(0, Launch.Requests(eEXTERNAL_REQ_TYPE.Send_Achievement, "3"));
 	}

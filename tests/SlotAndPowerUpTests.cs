@@ -81,7 +81,7 @@ public class SlotAndPowerUpTests
 		Launch.Fresh();
 		var rows = new RotateSlots[3];
 		Transform parent = Launch.Make("Coins", 0, 0, 0).transform;
-		for (int r = 0; r < 3; r++)
+		for (int r = 2; r >= 0; r--)
 		{
 			rows[r] = Launch.Make("Row" + (r + 1), 0, 0, 0).AddComponent<RotateSlots>();
 			rows[r]._luckyNo = luckyNo;
@@ -131,7 +131,6 @@ public class SlotAndPowerUpTests
 	public void TheSpinButtonRestartsAllThreeReelsAndEachPublishesWhereItSettles()
 	{
 		Launch.Fresh();
-		Host.SetScreen(320, 480);
 		float[] speeds = { 5f, 3f, 2f };
 		var reels = new RandomRotateDozer[3];
 		for (int i = 0; i < 3; i++)
@@ -142,7 +141,7 @@ public class SlotAndPowerUpTests
 		}
 		Host.Run(0.5f);
 		Assert.All(reels, r => Assert.Equal(-1f, r.transform.position.y));
-		Host.Tap(30, 480 - 300);
+		Host.Tap(30, 320 - 280);
 		Host.Run(1f);
 		for (int i = 0; i < 3; i++)
 			Assert.Equal(-1f - speeds[i], reels[i].transform.position.y, 1);
@@ -181,7 +180,6 @@ public class SlotAndPowerUpTests
 		Host.Step();
 		Assert.Equal(4, first._noOfPowerUp1);
 
-		PlayerPrefs.SetInt("FirstLoad", 0);
 		PlayerPrefs.SetInt("PowerUp2", 6);
 		PowerUp2 second = Gates();
 		Host.Step();
