@@ -134,7 +134,7 @@ public class CoinsAndTrigger : MonoBehaviour {
 							if(_activeCoins.totalActiveCoins > 0 && coinScript._totalCoinsRest > 0 && coinControls)	
 							{								
 								Transform hClone = Instantiate(_coin,new Vector3 (m_xValue,m_yValue,m_zValue), Quaternion.Euler(90,60,0)) as Transform;
-								hClone.transform.parent = _coinParent.transform;
+								hClone.parent = _coinParent;
 								coinScript.decreaseCoins();													
 								_activeCoins.totalActiveCoins --;	
 							}

@@ -17,9 +17,7 @@ public class DetroyTime : MonoBehaviour {
 
 		foreach(Transform coins in _gCoinsParent.transform)
 		{
-			Vector3 temp = coins.transform.position;
-
-			if(temp.y < coinMinPositionAtDestroy)
+			if(coins.position.y < coinMinPositionAtDestroy)
 			{
 				// Destroy is deferred to the end of the frame, so removing children here does not
 				// disturb the loop.

@@ -52,7 +52,7 @@ public class NewBehaviourScript : MonoBehaviour
 		{
 			// Average over the window, e.g. 31 frames in 0.52 seconds gives about 59.6; realtime
 			// keeps timeScale out of it.
-			fps = (float) miFrames / ( now - mfFastInterval );
+			fps = miFrames / ( now - mfFastInterval );
 			miFrames = 0;
 			mfFastInterval = now;
 		}

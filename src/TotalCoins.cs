@@ -9,8 +9,6 @@ public class TotalCoins : MonoBehaviour {
 
 	float timeReset = 0.0f;
 
-	float timeshow = 0.0f;
-	
 	//intervalTime
 	public float _intervalForgenerateCoins = 30.0f;
 
@@ -127,8 +125,7 @@ public class TotalCoins : MonoBehaviour {
 	public float showTimeForNextCoins(){
 
 		// Seconds left until the next coin; it can be negative until the next Update.
-		timeshow = (_intervalForgenerateCoins - (Time.time-time));
-		return timeshow;
+		return _intervalForgenerateCoins - (Time.time-time);
 	}
 
 	void OnDisable(){

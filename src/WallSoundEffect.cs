@@ -20,7 +20,7 @@ public class WallSoundEffect : MonoBehaviour {
 	void Update () {
 		// Each branch moves the state forward, so each spawn happens only once even though Update
 		// keeps running.
-		if(Time.time - time > _timeIterval && (int)_wallSound == 0){
+		if(Time.time - time > _timeIterval && _wallSound == wallSoundTime.WALL1){
 			Instantiate(_wallSoundPart);	
 			_wallSound = wallSoundTime.WALL2;
 		}
