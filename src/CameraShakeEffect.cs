@@ -16,7 +16,7 @@ public class CameraShakeEffect : MonoBehaviour
 	private float time;
 	private Transform _transform;
 	private float m_timeforShake;
-	private Vector3 m_yPositionOfCamera;
+	private Vector3 m_startPosition;
 	#endregion
 	
 	#region MONODEVELOP_METHODS
@@ -24,7 +24,7 @@ public class CameraShakeEffect : MonoBehaviour
 	{
 		time = Time.time;
 		_transform = this.transform;
-		m_yPositionOfCamera = _transform.position;
+		m_startPosition = _transform.position;
 	}
 		
 	void Update () 
@@ -45,7 +45,7 @@ public class CameraShakeEffect : MonoBehaviour
 		}
 		else
 		{
-			_transform.position = m_yPositionOfCamera;
+			_transform.position = m_startPosition;
 			Destroy(this);
 		}
 	}

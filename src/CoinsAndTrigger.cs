@@ -40,7 +40,7 @@ public class CoinsAndTrigger : MonoBehaviour {
 	public ActiveControl _coinControls;
 	public enum ActiveControl{ ACTIVE,NOTACTIVE};	
 	
-	bool destroyTabHereGameObjectDestoy;
+	bool m_tabHereHidden;
 	public float _timeInterval = 60f;
 	float time;
 	
@@ -71,7 +71,7 @@ public class CoinsAndTrigger : MonoBehaviour {
 		{
 			_tabHere.gameObject.SetActive(true);
 			time = Time.time;			
-			destroyTabHereGameObjectDestoy = false;
+			m_tabHereHidden = false;
 		}
 		
 		if(_coinControls == ActiveControl.ACTIVE)
@@ -124,9 +124,9 @@ public class CoinsAndTrigger : MonoBehaviour {
 								
 							// The hint is hidden once per interval, and not while the
 							// offline-generation limit object exists.
-							if(!destroyTabHereGameObjectDestoy && GameObject.Find("coin Offline generationIn Limit(Clone)") == null){
+							if(!m_tabHereHidden && GameObject.Find("coin Offline generationIn Limit(Clone)") == null){
 							_tabHere.gameObject.SetActive(false);								
-							destroyTabHereGameObjectDestoy = true;
+							m_tabHereHidden = true;
 							}
 	
 							// A drop needs both active coins and remaining total coins, and it

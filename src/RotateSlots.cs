@@ -202,16 +202,16 @@ public class RotateSlots : MonoBehaviour {
 				case 1:
 					// Every reward spawns at the same world point and is parented under
 					// _parentOfAllCoins.
-					Transform test = Instantiate(_first1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test.parent = _parentOfAllCoins;
+					Transform reward = Instantiate(_first1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward.parent = _parentOfAllCoins;
 					break;
 				case 2:
-					Transform test1 = Instantiate(_first2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test1.parent = _parentOfAllCoins;
+					Transform reward1 = Instantiate(_first2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward1.parent = _parentOfAllCoins;
 					break;
 				case 3:
-					Transform test2 = Instantiate(_first3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test2.parent = _parentOfAllCoins;
+					Transform reward2 = Instantiate(_first3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward2.parent = _parentOfAllCoins;
 					break;
 					
 				}
@@ -225,16 +225,16 @@ public class RotateSlots : MonoBehaviour {
 				switch(k)
 				{
 				case 1:
-					Transform test = Instantiate(_second1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test.parent = _parentOfAllCoins;
+					Transform reward = Instantiate(_second1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward.parent = _parentOfAllCoins;
 					break;
 				case 2:
-					Transform test1 = Instantiate(_second2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test1.parent = _parentOfAllCoins;
+					Transform reward1 = Instantiate(_second2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward1.parent = _parentOfAllCoins;
 					break;
 				case 3:
-					Transform test2 = Instantiate(_second3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test2.parent = _parentOfAllCoins;
+					Transform reward2 = Instantiate(_second3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward2.parent = _parentOfAllCoins;
 					break;
 					
 				}
@@ -248,16 +248,16 @@ public class RotateSlots : MonoBehaviour {
 				switch(k)
 				{
 				case 1:
-					Transform test = Instantiate(_third1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test.parent = _parentOfAllCoins;
+					Transform reward = Instantiate(_third1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward.parent = _parentOfAllCoins;
 					break;
 				case 2:
-					Transform test1 = Instantiate(_third2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test1.parent = _parentOfAllCoins;
+					Transform reward1 = Instantiate(_third2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward1.parent = _parentOfAllCoins;
 					break;
 				case 3:
-					Transform test2 = Instantiate(_third3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test2.parent = _parentOfAllCoins;
+					Transform reward2 = Instantiate(_third3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward2.parent = _parentOfAllCoins;
 					break;
 					
 				}
@@ -269,16 +269,16 @@ public class RotateSlots : MonoBehaviour {
 				switch(k)
 				{
 				case 1:
-					Transform test = Instantiate(_four1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test.parent = _parentOfAllCoins;
+					Transform reward = Instantiate(_four1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward.parent = _parentOfAllCoins;
 					break;
 				case 2:
-					Transform test1 = Instantiate(_four2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test1.parent = _parentOfAllCoins;
+					Transform reward1 = Instantiate(_four2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward1.parent = _parentOfAllCoins;
 					break;
 				case 3:
-					Transform test2 = Instantiate(_four3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test2.parent = _parentOfAllCoins;
+					Transform reward2 = Instantiate(_four3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward2.parent = _parentOfAllCoins;
 					break;
 					
 				}
@@ -291,16 +291,16 @@ public class RotateSlots : MonoBehaviour {
 				switch(k)
 				{
 				case 1:
-					Transform test = Instantiate(_five1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test.parent = _parentOfAllCoins;
+					Transform reward = Instantiate(_five1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward.parent = _parentOfAllCoins;
 					break;
 				case 2:
-					Transform test1 = Instantiate(_five2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test1.parent = _parentOfAllCoins;
+					Transform reward1 = Instantiate(_five2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward1.parent = _parentOfAllCoins;
 					break;
 				case 3:
-					Transform test2 = Instantiate(_five3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test2.parent = _parentOfAllCoins;
+					Transform reward2 = Instantiate(_five3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward2.parent = _parentOfAllCoins;
 					break;
 					
 				}
@@ -314,16 +314,16 @@ public class RotateSlots : MonoBehaviour {
 				switch(k)
 				{
 				case 1:
-					Transform test = Instantiate(_six1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test.parent = _parentOfAllCoins;
+					Transform reward = Instantiate(_six1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward.parent = _parentOfAllCoins;
 					break;
 				case 2:
-					Transform test1 = Instantiate(_six2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test1.parent = _parentOfAllCoins;
+					Transform reward1 = Instantiate(_six2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward1.parent = _parentOfAllCoins;
 					break;
 				case 3:
-					Transform test2 = Instantiate(_six3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test2.parent = _parentOfAllCoins;
+					Transform reward2 = Instantiate(_six3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward2.parent = _parentOfAllCoins;
 					break;
 					
 				}
@@ -336,16 +336,16 @@ public class RotateSlots : MonoBehaviour {
 				switch(k)
 				{
 				case 1:
-					Transform test = Instantiate(_seven1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test.parent = _parentOfAllCoins;
+					Transform reward = Instantiate(_seven1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward.parent = _parentOfAllCoins;
 					break;
 				case 2:
-					Transform test1 = Instantiate(_seven2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test1.parent = _parentOfAllCoins;
+					Transform reward1 = Instantiate(_seven2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward1.parent = _parentOfAllCoins;
 					break;
 				case 3:
-					Transform test2 = Instantiate(_seven3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test2.parent = _parentOfAllCoins;
+					Transform reward2 = Instantiate(_seven3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward2.parent = _parentOfAllCoins;
 					break;
 					
 				}
@@ -358,16 +358,16 @@ public class RotateSlots : MonoBehaviour {
 				switch(k)
 				{
 				case 1:
-					Transform test = Instantiate(_eight1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test.parent = _parentOfAllCoins;
+					Transform reward = Instantiate(_eight1,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward.parent = _parentOfAllCoins;
 					break;
 				case 2:
-					Transform test1 = Instantiate(_eight2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test1.parent = _parentOfAllCoins;
+					Transform reward1 = Instantiate(_eight2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward1.parent = _parentOfAllCoins;
 					break;
 				case 3:
-					Transform test2 = Instantiate(_eight3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-					test2.parent = _parentOfAllCoins;
+					Transform reward2 = Instantiate(_eight3,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+					reward2.parent = _parentOfAllCoins;
 					break;
 					
 				}
@@ -376,15 +376,15 @@ public class RotateSlots : MonoBehaviour {
 				
 			case 8:
 				
-				Transform test8 = Instantiate(_coinGroup5,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-				test8.parent = _parentOfAllCoins;
+				Transform reward8 = Instantiate(_coinGroup5,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+				reward8.parent = _parentOfAllCoins;
 				print ("nice 8");
 				break;
 			
 			case 9:
 				
-				Transform test9 = Instantiate(_silverCoinGroup2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
-				test9.parent = _parentOfAllCoins;
+				Transform reward9 = Instantiate(_silverCoinGroup2,new Vector3(1,6,1.45f),Quaternion.identity) as Transform;
+				reward9.parent = _parentOfAllCoins;
 				print ("nice 9");
 				break;
 				

@@ -59,11 +59,11 @@ public class ScreenForLevelUp : GUIItemsManager {
 				GameObject.Find("CoinsAndTriggerContols").GetComponent<CoinsAndTrigger>().coinControls = true;
 				// Only tagged coins without a parent are attached to _parent. Coins that already
 				// have a parent keep it.
-				foreach(GameObject abc in  GameObject.FindGameObjectsWithTag("specialCoins")){
-					if(abc.transform.parent == null) {
-						abc.transform.parent = _parent;
+				foreach(GameObject coin in  GameObject.FindGameObjectsWithTag("specialCoins")){
+					if(coin.transform.parent == null) {
+						coin.transform.parent = _parent;
 					}
-					print(abc.name);
+					print(coin.name);
 				}
 				// Destroy takes effect at the end of the frame and triggers OnDestroy, which hides
 				// the full-screen ad.
@@ -72,33 +72,33 @@ public class ScreenForLevelUp : GUIItemsManager {
 			if(item.name == "okXp30"){
 				Instantiate(_xp30,_placeWhereInstantiate,Quaternion.Euler(90.0f,0.0f,0.0f));
 				GameObject.Find("CoinsAndTriggerContols").GetComponent<CoinsAndTrigger>().coinControls = true;
-				foreach(GameObject abc in  GameObject.FindGameObjectsWithTag("specialCoins")){
-					if(abc.transform.parent == null) {
-						abc.transform.parent = _parent;
+				foreach(GameObject coin in  GameObject.FindGameObjectsWithTag("specialCoins")){
+					if(coin.transform.parent == null) {
+						coin.transform.parent = _parent;
 					}
-					print(abc.name);
+					print(coin.name);
 				}
 				Destroy(gameObject);
 			}
 			if(item.name == "okXp45"){
 				Instantiate(_xp45,_placeWhereInstantiate,Quaternion.Euler(90.0f,0.0f,0.0f));
 				GameObject.Find("CoinsAndTriggerContols").GetComponent<CoinsAndTrigger>().coinControls = true;
-				foreach(GameObject abc in  GameObject.FindGameObjectsWithTag("specialCoins")){
-					if(abc.transform.parent == null) {
-						abc.transform.parent = _parent;
+				foreach(GameObject coin in  GameObject.FindGameObjectsWithTag("specialCoins")){
+					if(coin.transform.parent == null) {
+						coin.transform.parent = _parent;
 					}
-					print(abc.name);
+					print(coin.name);
 				}
 				Destroy(gameObject);
 			}
 			if(item.name == "okCloud"){
 				Instantiate(_cloud,_placeWhereInstantiate,Quaternion.Euler(90.0f,0.0f,0.0f));
 				GameObject.Find("CoinsAndTriggerContols").GetComponent<CoinsAndTrigger>().coinControls = true;
-				foreach(GameObject abc in  GameObject.FindGameObjectsWithTag("specialCoins")){
-					if(abc.transform.parent == null) {
-						abc.transform.parent = _parent;
+				foreach(GameObject coin in  GameObject.FindGameObjectsWithTag("specialCoins")){
+					if(coin.transform.parent == null) {
+						coin.transform.parent = _parent;
 					}
-					print(abc.name);
+					print(coin.name);
 				}
 				Destroy(gameObject);
 			}
@@ -111,33 +111,33 @@ public class ScreenForLevelUp : GUIItemsManager {
 			if(item.name == "okShake"){
 				Instantiate(_shake,_placeWhereInstantiate,Quaternion.Euler(90.0f,0.0f,0.0f));
 				GameObject.Find("CoinsAndTriggerContols").GetComponent<CoinsAndTrigger>().coinControls = true;
-				foreach(GameObject abc in  GameObject.FindGameObjectsWithTag("specialCoins")){
-					if(abc.transform.parent == null) {
-						abc.transform.parent = _parent;
+				foreach(GameObject coin in  GameObject.FindGameObjectsWithTag("specialCoins")){
+					if(coin.transform.parent == null) {
+						coin.transform.parent = _parent;
 					}
-					print(abc.name);
+					print(coin.name);
 				}
 				Destroy(gameObject);
 			}
 			if(item.name == "okShower"){
 				Instantiate(_shower,_placeWhereInstantiate,Quaternion.Euler(90.0f,0.0f,0.0f));
 				GameObject.Find("CoinsAndTriggerContols").GetComponent<CoinsAndTrigger>().coinControls = true;
-				foreach(GameObject abc in  GameObject.FindGameObjectsWithTag("specialCoins")){
-					if(abc.transform.parent == null) {
-						abc.transform.parent = _parent;
+				foreach(GameObject coin in  GameObject.FindGameObjectsWithTag("specialCoins")){
+					if(coin.transform.parent == null) {
+						coin.transform.parent = _parent;
 					}
-					print(abc.name);
+					print(coin.name);
 				}
 				Destroy(gameObject);
 			}
 			if(item.name == "okWall"){
 				Instantiate(_wall,_placeWhereInstantiate,Quaternion.Euler(90.0f,0.0f,0.0f));
 				GameObject.Find("CoinsAndTriggerContols").GetComponent<CoinsAndTrigger>().coinControls = true;
-				foreach(GameObject abc in  GameObject.FindGameObjectsWithTag("specialCoins")){
-					if(abc.transform.parent == null) {
-						abc.transform.parent = _parent;
+				foreach(GameObject coin in  GameObject.FindGameObjectsWithTag("specialCoins")){
+					if(coin.transform.parent == null) {
+						coin.transform.parent = _parent;
 					}
-					print(abc.name);
+					print(coin.name);
 				}
 				Destroy(gameObject);
 			}
