@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Time.time is scaled game time, so a timeScale of zero stops the countdown; _guiButton must be
-/// assigned and carry a GUIItemButton.
+/// Sets the quality level and frame rate for the platform, and shows the frames per second measured
+/// over each _UpdateInterval.
 /// </summary>
 public class NewBehaviourScript : MonoBehaviour
 {
