@@ -142,7 +142,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void MistakesATapBeforeThePageSettlesOrOnAnUnknownItemChangeNothingButTheClick()
+	public void ATapBeforeThePageSettlesOrOnAnUnknownItemChangesNothingButTheClick()
 	{
 		OptionPageManage options = OptionPage(0, 2);
 		TapItem(0);

@@ -39,7 +39,7 @@ public class PlaySceneTests
 	}
 
 	[Fact]
-	public void MistakesATapOffTheWallOrWithNoCoinsLeftDropsNothing()
+	public void ATapOffTheWallOrWithNoCoinsLeftDropsNothing()
 	{
 		PlayScene scene = Launch.PlayScene();
 		Host.Run(1.1f);

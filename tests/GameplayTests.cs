@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class PlayJobsTests
+public class GameplayTests
 {
 	static void SaveTimeAway(double minutes)
 	{
@@ -196,7 +196,7 @@ public class PlayJobsTests
 	}
 
 	[Fact]
-	public void MistakeATapBeforeTheRewardScreenSettlesDoesNothing()
+	public void ATapBeforeTheRewardScreenSettlesDoesNothing()
 	{
 		PlayScene scene = Launch.PlayScene();
 		scene._coinsAndTrigger.coinControls = false;
