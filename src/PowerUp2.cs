@@ -47,8 +47,8 @@ public class PowerUp2 : MonoBehaviour {
 	
 	void Awake()
 	{
-		// FirstLoadPowerUp2 at 0 marks the first run; it grants one extra power-up over the saved count
-		// and sets the flag so the bonus is given once.
+		// FirstLoadPowerUp2 at 0 marks the first run; it grants one extra power-up over the saved
+		// count and sets the flag so the bonus is given once.
 		if(PlayerPrefs.GetInt("FirstLoadPowerUp2")==0)
 		{
 			_noOfPowerUp2 = PlayerPrefs.GetInt("PowerUp2")+1;
